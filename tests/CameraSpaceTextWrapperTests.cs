@@ -21,6 +21,8 @@ public class CameraSpaceTextWrapperTests
         Console.SetError(errors);
     }
 
+    private string[] ErrorLines() => errors.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries);
+
     [Fact]
     public void LoadFindsNamedComponentsAndRegistersAlignments()
     {
@@ -95,7 +97,7 @@ public class CameraSpaceTextWrapperTests
         Assert.Equal(30f, wrapper.TextMeshComponent.fontSize);
         Assert.Equal(new RectOffset(0, 0, 0, 0), wrapper.HorizontalLayoutComponent.padding);
         Assert.Equal(TextAnchor.UpperLeft, wrapper.HorizontalLayoutComponent.childAlignment);
-        var lines = errors.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries);
+        var lines = ErrorLines();
         Assert.Equal(3, lines.Length);
         Assert.Contains("TextSizeSetter", lines[0]);
         Assert.Contains("OffsetSetter", lines[1]);
@@ -109,7 +111,7 @@ public class CameraSpaceTextWrapperTests
     {
         var routine = wrapper.ShowTextForTimeWrapper(text, seconds);
         Assert.False(routine.MoveNext());
-        var error = Assert.Single(errors.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries));
+        var error = Assert.Single(ErrorLines());
         Assert.Contains("ShowTextForTimeWrapper " + named, error);
         Assert.Null(wrapper.TextMeshComponent.text);
         Assert.False(gameObject.activeSelf);
@@ -124,7 +126,7 @@ public class CameraSpaceTextWrapperTests
         var bareWrapper = new CameraSpaceTextWrapper(bare);
         bareWrapper.OffsetSetter = 3;
         bareWrapper.TextComponent.StartCoroutine(bareWrapper.ShowTextForTimeWrapper("Hello", 1));
-        var lines = errors.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries);
+        var lines = ErrorLines();
         Assert.Equal(2, Array.FindAll(lines, line => line.StartsWith("Bare: System.NullReferenceException")).Length);
     }
 }
