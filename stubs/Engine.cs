@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine, Unity UI and TextMeshPro, which can't be had here: only the members
-// that this project calls. One game object with no hierarchy; coroutines run to their end at once.
+// that this project calls. One game object with no hierarchy; a started coroutine runs to its end before StartCoroutine returns.
 using System;
 using System.Collections;
 using System.Collections.Generic;
