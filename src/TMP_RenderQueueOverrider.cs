@@ -2,6 +2,7 @@ namespace Evvavo.Types.CameraSpaceText_c761e7c941d24e1ea67402ff8c2b216c
 {
     using TMPro;
     using UnityEngine;
+    using UnityEngine.Rendering;
 
     /// <summary>
     /// Raises the text font material's render queue at scene start.
@@ -12,8 +13,8 @@ namespace Evvavo.Types.CameraSpaceText_c761e7c941d24e1ea67402ff8c2b216c
 
         private void Start()
         {
-            // 4000 is the Overlay queue, drawn after geometry and transparent objects.
-            text.fontMaterial.renderQueue = 4000;
+            // The Overlay queue is drawn after geometry and transparent objects.
+            text.fontMaterial.renderQueue = (int)RenderQueue.Overlay;
         }
     }
 }

@@ -91,6 +91,11 @@ namespace UnityEngine
     public class SerializeField : Attribute { }
 }
 
+namespace UnityEngine.Rendering
+{
+    public enum RenderQueue { Overlay = 4000 }
+}
+
 namespace UnityEngine.UI
 {
     public class CanvasScaler : MonoBehaviour { }
